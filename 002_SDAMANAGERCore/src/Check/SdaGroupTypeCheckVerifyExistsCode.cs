@@ -1,0 +1,32 @@
+using Inventec.Core;
+using SDA.MANAGER.Base.DAOWorker;
+using System;
+using Inventec.Common.Logging;
+
+namespace SDA.MANAGER.Core.Check
+{
+    internal class SdaGroupTypeCheckVerifyExistsCode
+    {
+        internal static bool Verify(CommonParam param, string code, long? id)
+        {
+			bool valid = true;
+			try
+			{
+				// When ExistsCode reports the code as taken for this code and id, the message is
+				// TrungMoTaHoacMa and the result is false.
+				if (SdaGroupTypeDAO.ExistsCode(code, id))
+				{
+					Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.TrungMoTaHoacMa);
+					valid = false;
+				}
+			}
+			catch (Exception ex)
+			{
+				LogSystem.Error(ex);
+				valid = false;
+				param.HasException = true;
+			}
+			return valid;
+        }
+    }
+}

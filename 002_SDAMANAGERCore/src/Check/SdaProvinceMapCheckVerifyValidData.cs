@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using Renvelio.Core;
+using SDA.EFMODEL.DataModels;
+
+namespace SDA.MANAGER.Core.Check
+{
+    /// <summary>
+    /// Kiem tra tinh hop le cua du lieu
+    /// </summary>
+    class SdaProvinceMapCheckVerifyValidData
+    {
+        /// <summary>
+        /// Null input is an input error: it sets the SdaInput bug code, is logged as a warning and
+        /// leaves HasException unset. Only other exceptions set HasException.
+        /// </summary>
+        internal static bool Verify(CommonParam param, SDA_PROVINCE_MAP data)
+        {
+            bool valid = true;
+            try
+            {
+                if (data == null) throw new ArgumentNullException("data");
+            }
+            catch (ArgumentNullException ex)
+            {
+                Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SdaInput);
+                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (Exception ex)
+            {
+                Renvelio.Common.Logging.LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+
+        /// <summary>
+        /// A null list is rejected with SdaInput. An empty list is accepted.
+        /// </summary>
+        internal static bool Verify(CommonParam param, List<SDA_PROVINCE_MAP> datas)
+        {
+            bool valid = true;
+            try
+            {
+                if (datas == null) throw new ArgumentNullException("datas");
+                foreach (var data in datas)
+                {
+                }
+            }
+            catch (ArgumentNullException ex)
+            {
+                Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SdaInput);
+                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                valid = false;
+            }
+            catch (Exception ex)
+            {
+                Renvelio.Common.Logging.LogSystem.Error(ex);
+                valid = false;
+                param.HasException = true;
+            }
+            return valid;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Inventec.Core;
+using SDA.EFMODEL.DataModels;
+using System;
+using System.Collections.Generic;
+
+namespace SDA.MANAGER.Core.SdaReligion.Get.ListEv
+{
+    internal partial class SdaReligionGetListEvBehaviorByFilterQuery : BeanObjectBase, ISdaReligionGetListEv
+    {
+        internal SdaReligionGetListEvBehaviorByFilterQuery(CommonParam param, SdaReligionFilterQuery filter)
+            : base(param)
+        {
+            this.filterQuery = filter;
+        }
+
+        List<SDA_RELIGION> ISdaReligionGetListEv.Run()
+        {
+            try
+            {
+                return SDA.MANAGER.Base.DAOWorker.SdaReligionDAO.Get(this.filterQuery.Query(), this.param);
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                // Flagging the shared CommonParam lets the caller see the failure after the
+                // exception is swallowed here.
+                this.param.HasException = true;
+                // Callers get null rather than an empty list on failure; check HasException on the
+                // shared param to tell a failed query from a legitimate result.
+                return null;
+            }
+        }
+    }
+}
