@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaCommune;
 using SDA.EFMODEL.DataModels;
@@ -34,12 +34,12 @@ namespace SDA.MANAGER.Core.Check
                 // Logged as a warning, without setting HasException, which separates it from
                 // unexpected failures.
                 BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.UNTDEFINED);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -68,12 +68,12 @@ namespace SDA.MANAGER.Core.Check
             {
                 // A null list gives UNTDEFINED and a warning, without setting HasException.
                 BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.UNTDEFINED);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaConfig;
 using SDA.MANAGER.Core.SdaConfig.Get;
@@ -38,7 +38,7 @@ namespace SDA.MANAGER.Core.Check
             {
                 // Exceptions are logged and turned into a false result with HasException set; they
                 // are never rethrown.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -67,7 +67,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -91,7 +91,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -131,7 +131,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -162,7 +162,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

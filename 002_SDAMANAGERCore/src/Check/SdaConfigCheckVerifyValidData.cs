@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaConfig;
 using SDA.EFMODEL.DataModels;
@@ -33,12 +33,12 @@ namespace SDA.MANAGER.Core.Check
             {
                 // Logged as a warning, without setting HasException.
                 BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.UNTDEFINED);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -67,12 +67,12 @@ namespace SDA.MANAGER.Core.Check
             {
                 // A null list gives UNTDEFINED and a warning, without setting HasException.
                 BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.UNTDEFINED);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,6 +1,6 @@
-using Renvelio.Core;
+using Inventec.Core;
 
-using Renvelio.Token.ResourceSystem;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaDistrict;
 using SDA.Filter;
@@ -38,7 +38,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.EFMODEL.DataModels;
 using SDA.MANAGER.Core.SdaDistrictMap;
@@ -37,7 +37,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -69,7 +69,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

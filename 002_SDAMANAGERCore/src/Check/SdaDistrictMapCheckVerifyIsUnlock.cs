@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Token.ResourceSystem;
+using Inventec.Core;
+using Inventec.Token.ResourceSystem;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaDistrictMap;
 using SDA.MANAGER.Core.SdaDistrictMap.Get;
@@ -39,7 +39,7 @@ namespace SDA.MANAGER.Core.Check
             {
                 // Exceptions are logged and turned into a false result with HasException set; they
                 // are never rethrown.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -69,7 +69,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -93,7 +93,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -134,7 +134,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -166,7 +166,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
 using Inventec.Core;
-using SDA.MANAGER.Base.DAOWorker;
+using static SDA.MANAGER.Base.DAOWorker;
 using System;
 using Inventec.Common.Logging;
 

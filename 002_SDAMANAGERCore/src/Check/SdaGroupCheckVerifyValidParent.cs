@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaGroup;
 using SDA.EFMODEL.DataModels;
@@ -36,13 +36,13 @@ namespace SDA.MANAGER.Core.Check
                         BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.DATA_NOT_EXISTS);
                         // Both logs and sets a bug code, because a dangling PARENT_ID points at
                         // inconsistent data rather than at user error.
-                        Renvelio.Common.Logging.LogSystem.Error("Group co cha nhung ko truy van duoc." + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data));
+                        Inventec.Common.Logging.LogSystem.Error("Group co cha nhung ko truy van duoc." + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data));
                     }
                     else if (String.IsNullOrEmpty(parent.CODE_PATH) || String.IsNullOrEmpty(parent.ID_PATH))
                     {
                         valid = false;
                         BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.PARENT_DATA_ERROR);
-                        Renvelio.Common.Logging.LogSystem.Error("Du lieu don vi cha khong co path." + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => parent), parent));
+                        Inventec.Common.Logging.LogSystem.Error("Du lieu don vi cha khong co path." + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => parent), parent));
                     }
                     else if (parent.ID_PATH.Contains(data.ID_PATH))//chong vong lap
                     {
@@ -56,12 +56,12 @@ namespace SDA.MANAGER.Core.Check
                 // A null data argument gives UNTDEFINED and a warning, without setting
                 // HasException.
                 BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.UNTDEFINED);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

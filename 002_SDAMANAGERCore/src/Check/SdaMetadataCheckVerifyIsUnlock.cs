@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using SDA.LibraryBug;
 using SDA.LibraryMessage;
@@ -30,7 +30,7 @@ namespace SDA.MANAGER.Core.Check
             {
                 // Any failure while loading is logged and reported only through HasException; no
                 // bug code is set here.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -49,7 +49,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -65,7 +65,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -100,7 +100,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -127,7 +127,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
 using System;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using SDA.LibraryBug;
 using SDA.LibraryMessage;
@@ -34,7 +34,7 @@ namespace SDA.MANAGER.Core.Check
             {
                 // Database or other errors mark HasException without a bug code; the return value
                 // is false either way.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -57,7 +57,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

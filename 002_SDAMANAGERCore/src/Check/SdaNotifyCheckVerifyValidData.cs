@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 
 namespace SDA.MANAGER.Core.Check
@@ -18,12 +18,12 @@ namespace SDA.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.DATA_IS_MISSING_FOR_REQUIREMENT);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -47,12 +47,12 @@ namespace SDA.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.DATA_IS_MISSING_FOR_REQUIREMENT);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
 using System;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.LibraryBug;
 using SDA.LibraryMessage;
 using SDA.MANAGER.Base;
@@ -23,7 +23,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

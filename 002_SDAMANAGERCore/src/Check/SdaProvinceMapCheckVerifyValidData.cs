@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 
 namespace SDA.MANAGER.Core.Check
@@ -24,12 +24,12 @@ namespace SDA.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SdaInput);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -52,12 +52,12 @@ namespace SDA.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SdaInput);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
 using System;
-using Renvelio.Core;
+using Inventec.Core;
 
 namespace SDA.MANAGER.Core.Check
 {
@@ -25,7 +25,7 @@ namespace SDA.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,5 +1,5 @@
-using Renvelio.Common.Logging;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Core;
 using SDA.DAO.Base;
 using SDA.DAO.StagingObject;
 using SDA.EFMODEL.DataModels;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Repository;
-using Renvelio.Core;
+using Inventec.Common.Repository;
+using Inventec.Core;
 
 namespace SDA.DAO.SdaConfig
 {
@@ -71,11 +71,11 @@ namespace SDA.DAO.SdaConfig
             {
                 // Tracing the input is kept in its own try block so that a failure to serialize
                 // the data for the log can never stop the write itself.
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -83,7 +83,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // A thrown exception and a worker that returns false are both reported to the
                 // caller as false. The exception detail goes only to the error log.
                 result = false;
@@ -93,7 +93,7 @@ namespace SDA.DAO.SdaConfig
                 // Input and result are written only when the call fails, which keeps successful
                 // calls out of the in/out log. The same pattern repeats in every create, update,
                 // delete and truncate method.
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data));
             }
             return result;
         }
@@ -103,11 +103,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -117,12 +117,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
             }
             return result;
         }
@@ -132,11 +132,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -144,12 +144,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data));
             }
             return result;
         }
@@ -159,11 +159,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -171,12 +171,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
             }
             return result;
         }
@@ -186,11 +186,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -198,12 +198,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data));
             }
             return result;
         }
@@ -213,11 +213,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -225,12 +225,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
             }
             return result;
         }
@@ -244,11 +244,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -256,12 +256,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => data), data));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data));
             }
             return result;
         }
@@ -271,11 +271,11 @@ namespace SDA.DAO.SdaConfig
             bool result = false;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -283,12 +283,12 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
             {
-                this.LogInOut(Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => result), result) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
+                this.LogInOut(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => result), result) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listData), listData));
             }
             return result;
         }
@@ -303,11 +303,11 @@ namespace SDA.DAO.SdaConfig
             List<SDA.EFMODEL.DataModels.SDA_CONFIG> result = new List<SDA.EFMODEL.DataModels.SDA_CONFIG>();
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => param), param) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => search), search);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => param), param) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -320,7 +320,7 @@ namespace SDA.DAO.SdaConfig
                 // matching records. Any exception already set on param before this call also
                 // triggers that log.
                 param.HasException = true;
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // A failed query hands back an empty list, never null and never a partial result,
                 // so callers can always enumerate the value they get.
                 result.Clear();
@@ -343,11 +343,11 @@ namespace SDA.DAO.SdaConfig
             SDA.EFMODEL.DataModels.SDA_CONFIG result = null;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => id), id) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => search), search);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => id), id) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -355,7 +355,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // A failed lookup returns null, the same as a missing record, so callers cannot
                 // tell the two apart from the return value. Only the logged error tells them
                 // apart.
@@ -369,11 +369,11 @@ namespace SDA.DAO.SdaConfig
         {
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => id), id);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => id), id);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -382,7 +382,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 this.LogInOut();
                 // The exception is rethrown here, unlike the create, update and get methods.
                 // Returning false or true would wrongly report the record as locked or unlocked,
@@ -396,11 +396,11 @@ namespace SDA.DAO.SdaConfig
             SDA.EFMODEL.DataModels.SDA_CONFIG result = null;
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => code), code) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => search), search);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => code), code) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -408,7 +408,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Null here also means either no matching code or a failed query, which only the
                 // logged error tells apart.
                 result = null;
@@ -422,11 +422,11 @@ namespace SDA.DAO.SdaConfig
             Dictionary<string, SDA.EFMODEL.DataModels.SDA_CONFIG> result = new Dictionary<string, SDA.EFMODEL.DataModels.SDA_CONFIG>();
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => param), param) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => search), search);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => param), param) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -436,7 +436,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // A failed lookup returns an empty dictionary, never null, and no partial result.
                 // Unlike Get, this method does not set param.HasException, so param alone cannot
                 // tell a caller it failed.
@@ -451,11 +451,11 @@ namespace SDA.DAO.SdaConfig
         {
             try
             {
-                this.Input = Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => code), code) + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => id), id);
+                this.Input = Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => code), code) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => id), id);
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
             }
             try
             {
@@ -466,7 +466,7 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 this.LogInOut();
                 // The exception is rethrown, not turned into false. A false answer would claim the
                 // code is free and could let a duplicate code through, so the caller has to deal

@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SDA.DAO.Base;
 using SDA.DAO.StagingObject;
 using SDA.EFMODEL.DataModels;
@@ -77,8 +77,8 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();
             }
             return result;
@@ -112,8 +112,8 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
             return result; 
@@ -146,8 +146,8 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
             return result;
@@ -177,8 +177,8 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();
             }
             return result;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SDA.EFMODEL.DataModels;
 using SDA.DAO.Base;
 
@@ -54,7 +54,7 @@ namespace  SDA.DAO.SdaEthnic
                     }
                     if (listIdNotFound.Count > 0)
                     {
-                        Logging("Danh sach du lieu can Truncate co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), Renvelio.Core.EntityBase.LogType.Warning);
+                        Logging("Danh sach du lieu can Truncate co ton tai id <= 0." + LogUtil.TraceData(LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), Inventec.Core.EntityBase.LogType.Warning);
                     }
                     else
                     {
@@ -70,7 +70,7 @@ namespace  SDA.DAO.SdaEthnic
                             }
                             else
                             {
-                                Logging("Danh sach du lieu truy van duoc de truncate null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), Renvelio.Core.EntityBase.LogType.Warning);
+                                Logging("Danh sach du lieu truy van duoc de truncate null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), Inventec.Core.EntityBase.LogType.Warning);
                             }
                         }
                     }
@@ -79,15 +79,15 @@ namespace  SDA.DAO.SdaEthnic
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
             {
-                Logging(LogUtil.TraceDbException(dbEx), Renvelio.Core.EntityBase.LogType.Error);
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(dbEx);
+                Logging(LogUtil.TraceDbException(dbEx), Inventec.Core.EntityBase.LogType.Error);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(dbEx);
                 result = false;
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Renvelio.Core.EntityBase.LogType.Error);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

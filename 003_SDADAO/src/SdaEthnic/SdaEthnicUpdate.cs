@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using System.Collections.Generic;
 using SDA.DAO.Base;

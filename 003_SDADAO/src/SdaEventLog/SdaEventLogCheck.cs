@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using SDA.DAO.Base;
 

@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.DAO.Base;
 using SDA.EFMODEL.DataModels;
 using System;
@@ -49,8 +49,8 @@ namespace SDA.DAO.SdaGroup
             {
                 // Inputs are logged at trace level, then the original exception is rethrown.
                 Logging(string.Concat(
-                    Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => code), code)
-                        , Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => id), id)
+                    Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => code), code)
+                        , Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => id), id)
                     ), LogType.Trace);
                 throw;
             }

@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.DAO.Base;
 using SDA.EFMODEL.DataModels;
 

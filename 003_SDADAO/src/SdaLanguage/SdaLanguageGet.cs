@@ -1,14 +1,12 @@
 using SDA.DAO.Base;
-using SDA.DAO.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using SDA.DAO.StagingObject;
-using System.Data.Objects.SqlClient;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SDA.DAO.SdaLanguage
 {

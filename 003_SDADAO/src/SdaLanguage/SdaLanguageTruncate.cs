@@ -1,8 +1,7 @@
 using SDA.DAO.Base;
-using SDA.DAO.Filter;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 
 

@@ -1,9 +1,8 @@
 using SDA.DAO.Base;
-using SDA.DAO.Filter;
 using System.Linq.Expressions;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 
 namespace SDA.DAO.SdaLicense

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
-using Renvelio.Common.Repository;
+using Inventec.Core;
+using Inventec.Common.Repository;
 using SDA.EFMODEL.DataModels;
 using SDA.DAO.Base;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using SDA.DAO.StagingObject;
 
 namespace SDA.DAO.SdaLicense

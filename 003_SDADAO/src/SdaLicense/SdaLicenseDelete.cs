@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using SDA.EFMODEL.DataModels;
 using SDA.DAO.Base;
-using Renvelio.Core;
+using Inventec.Core;
 
 namespace SDA.DAO.SdaLicense
 {

@@ -1,12 +1,10 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System.Linq.Expressions;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects;
 using SDA.DAO.StagingObject;
 using SDA.DAO.Base;
 

@@ -1,9 +1,8 @@
 using System.Data.Entity.Validation;
 using System.Collections.Generic;
-using Renvelio.Backend.EFMODEL;
-using Renvelio.Common.Logging;
-using Renvelio.Common.Repository;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Common.Repository;
+using Inventec.Core;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
 using SDA.DAO.Base;

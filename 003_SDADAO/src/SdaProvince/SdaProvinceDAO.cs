@@ -5,7 +5,6 @@ using SDA.EFMODEL.DataModels;
 using SDA.DAO.StagingObject;
 using System;
 using System.Collections.Generic;
-using SDA.DAO.Base.Common;
 using Inventec.Common.Repository;
 
 namespace SDA.DAO.SdaProvince

@@ -1,7 +1,6 @@
 using Inventec.Common.Logging;
 using Inventec.Core;
 using SDA.DAO.Base;
-using SDA.DAO.Filter;
 using SDA.EFMODEL.DataModels;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-using Renvelio.Common.Logging;
-using Renvelio.Common.Repository;
-using Renvelio.Core;
+using Inventec.Common.Logging;
+using Inventec.Common.Repository;
+using Inventec.Core;
 using SDA.DAO.StagingObject;
 using SDA.EFMODEL.DataModels;
 using System;

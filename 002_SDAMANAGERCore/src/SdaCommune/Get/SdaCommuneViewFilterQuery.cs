@@ -64,7 +64,7 @@ namespace SDA.MANAGER.Core.SdaCommune.Get
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Any conditions added before the error are dropped, so a partial filter never
                 // reaches the query.
                 resultSO.listVSdaCommuneExpression.Clear();

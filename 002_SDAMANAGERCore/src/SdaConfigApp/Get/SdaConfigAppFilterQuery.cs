@@ -1,4 +1,3 @@
-using Renvelio.Backend.MANAGER;
 using SDA.DAO.StagingObject;
 using SDA.EFMODEL.DataModels;
 using SDA.Filter;
@@ -121,7 +120,7 @@ namespace SDA.MANAGER.Core.SdaConfigApp.Get
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // On any failure, the partial filter set is dropped and replaced by an ID that no
                 // row has, so the caller gets an empty result instead of an unfiltered one.
                 result.listSdaConfigAppExpression.Clear();

@@ -1,4 +1,4 @@
-using Inventec.Backend.MANAGER;
+using SDA.MANAGER.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SDA.EFMODEL.DataModels;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SDA.MANAGER.SdaCustomizeButton
 {

@@ -1,11 +1,10 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 
 
 using SDA.MANAGER.Base;
-using SDA.DAO.DaoQuery;
 
 using SDA.EFMODEL.DataModels;
 
@@ -31,7 +30,7 @@ namespace SDA.MANAGER.Core.SdaConfigAppUser.Get.ListEv
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Sets the shared flag so the caller can tell a failed read from a genuine empty
                 // list.
                 param.HasException = true;

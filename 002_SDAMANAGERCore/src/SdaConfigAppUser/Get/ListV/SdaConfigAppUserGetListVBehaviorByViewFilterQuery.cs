@@ -1,11 +1,10 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 
 
 using SDA.MANAGER.Base;
-using SDA.DAO.ViewFilterQuery;
 
 using SDA.EFMODEL.DataModels;
 
@@ -31,7 +30,7 @@ namespace SDA.MANAGER.Core.SdaConfigAppUser.Get.ListV
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Marks the request as failed for whoever shares this param.
                 param.HasException = true;
                 // Callers get null on failure, so they must null-check before using the list.

@@ -1,4 +1,4 @@
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.MANAGER.Base;
 using System;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ namespace SDA.MANAGER.Core.SdaCustomizeUi.Get.ListEv
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 // Callers get null on failure, not an empty list; they must check
                 // param.HasException or null before use.

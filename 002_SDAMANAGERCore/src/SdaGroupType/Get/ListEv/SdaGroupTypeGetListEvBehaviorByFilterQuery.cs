@@ -2,7 +2,6 @@ using Inventec.Common.Logging;
 using Inventec.Core;
 using SDA.MANAGER.Base;
 using SDA.EFMODEL.DataModels;
-using SDA.SDO;
 using System;
 using System.Collections.Generic;
 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using SDA.EFMODEL.DataModels;
 using SDA.MANAGER.Base;
-using Renvelio.Core;
+using Inventec.Core;
 using SDA.MANAGER.Core.SdaLanguage;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 
 namespace SDA.MANAGER.Core.SdaLanguage.Get.ListEv
 {

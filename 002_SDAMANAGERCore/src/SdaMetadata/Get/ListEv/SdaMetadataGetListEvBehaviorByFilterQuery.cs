@@ -2,6 +2,7 @@ using Inventec.Core;
 using SDA.EFMODEL.DataModels;
 using System;
 using System.Collections.Generic;
+using SDA.MANAGER.Base;
 
 namespace SDA.MANAGER.Core.SdaMetadata.Get.ListEv
 {

@@ -1,5 +1,5 @@
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using SDA.EFMODEL.DataModels;
 using SDA.MANAGER.Base;
 using System.Collections.Generic;

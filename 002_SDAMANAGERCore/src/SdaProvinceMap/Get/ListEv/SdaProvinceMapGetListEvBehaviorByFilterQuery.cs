@@ -2,8 +2,7 @@ using Inventec.Common.Logging;
 using Inventec.Core;
 using System;
 using System.Collections.Generic;
-using Inventec.Common.DateTime;
-using Inventec.Common.String;
+using SDA.MANAGER.Base;
 using Inventec.Common.Repository;
 using Inventec.Token.ResourceSystem;
 

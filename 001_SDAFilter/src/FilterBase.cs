@@ -1,0 +1,32 @@
+using SDA.MANAGER.Base;
+using System.Collections.Generic;
+
+namespace SDA.Filter
+{
+    /// <summary>
+    /// Filter options that every query shares; a value left null adds no condition.
+    /// </summary>
+    public class FilterBase
+    {
+        /// <summary>
+        /// An id that no row has: a query that failed to build filters on it and finds nothing.
+        /// </summary>
+        public const long NEGATIVE_ID = -1;
+
+        public long? ID { get; set; }
+        public List<long> IDs { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public long? CREATE_TIME_FROM { get; set; }
+        public long? CREATE_TIME_TO { get; set; }
+        public long? MODIFY_TIME_FROM { get; set; }
+        public long? MODIFY_TIME_TO { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public string KEY_WORD { get; set; }
+        public string ORDER_FIELD { get; set; }
+        public string ORDER_DIRECTION { get; set; }
+
+        protected OrderProcessorBase OrderProcess;
+    }
+}

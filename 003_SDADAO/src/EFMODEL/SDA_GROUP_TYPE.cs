@@ -1,0 +1,10 @@
+namespace SDA.EFMODEL.DataModels
+{
+    public class SDA_GROUP_TYPE
+    {
+        public long ID { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+        public string GROUP_TYPE_CODE { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SDA.EFMODEL.DataModels
+{
+    public class SDA_METADATA
+    {
+        public long ID { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+    }
+}

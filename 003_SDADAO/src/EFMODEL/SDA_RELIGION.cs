@@ -1,0 +1,16 @@
+namespace SDA.EFMODEL.DataModels
+{
+    public class SDA_RELIGION
+    {
+        public long ID { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+        public string RELIGION_CODE { get; set; }
+        public long? CREATE_TIME { get; set; }
+        public long? MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public string RELIGION_NAME { get; set; }
+    }
+}

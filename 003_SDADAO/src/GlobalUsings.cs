@@ -1,0 +1,1 @@
+global using AppContext = SDA.DAO.Base.AppContext;
