@@ -6,5 +6,6 @@ namespace SDA.EFMODEL.DataModels
         public short? IS_ACTIVE { get; set; }
         public short? IS_DELETE { get; set; }
         public string PROVINCE_CODE { get; set; }
+        public string PROVINCE_NAME { get; set; }
     }
 }

@@ -14,5 +14,29 @@ namespace SDA.MANAGER.Base
                 return (SDA.DAO.SdaReligion.SdaReligionDAO)Worker.Get<SDA.DAO.SdaReligion.SdaReligionDAO>();
             }
         }
+
+        internal static SDA.DAO.SdaDistrict.SdaDistrictDAO SdaDistrictDAO
+        {
+            get
+            {
+                return (SDA.DAO.SdaDistrict.SdaDistrictDAO)Worker.Get<SDA.DAO.SdaDistrict.SdaDistrictDAO>();
+            }
+        }
+
+        internal static SDA.DAO.SdaEthnic.SdaEthnicDAO SdaEthnicDAO
+        {
+            get
+            {
+                return (SDA.DAO.SdaEthnic.SdaEthnicDAO)Worker.Get<SDA.DAO.SdaEthnic.SdaEthnicDAO>();
+            }
+        }
+
+        internal static SDA.DAO.SdaGroupType.SdaGroupTypeDAO SdaGroupTypeDAO
+        {
+            get
+            {
+                return (SDA.DAO.SdaGroupType.SdaGroupTypeDAO)Worker.Get<SDA.DAO.SdaGroupType.SdaGroupTypeDAO>();
+            }
+        }
     }
 }

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaDistrict.Get.ListEv
+{
+    internal partial class SdaDistrictGetListEvBehaviorByFilterQuery
+    {
+        SdaDistrictFilterQuery filterQuery;
+    }
+}
