@@ -21,6 +21,11 @@ namespace Inventec.Common.Logging
             Write("ERROR", ex.ToString());
         }
 
+        public static void Error(string message)
+        {
+            Write("ERROR", message);
+        }
+
         public static void Warn(Exception ex)
         {
             Write("WARN", ex.ToString());

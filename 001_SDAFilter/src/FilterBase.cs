@@ -20,6 +20,10 @@ namespace SDA.Filter
         public long? CREATE_TIME_TO { get; set; }
         public long? MODIFY_TIME_FROM { get; set; }
         public long? MODIFY_TIME_TO { get; set; }
+        public long? CREATE_TIME_FROM__GREATER { get; set; }
+        public long? CREATE_TIME_TO__LESS { get; set; }
+        public long? MODIFY_TIME_FROM__GREATER { get; set; }
+        public long? MODIFY_TIME_TO__LESS { get; set; }
         public string CREATOR { get; set; }
         public string MODIFIER { get; set; }
         public string GROUP_CODE { get; set; }

@@ -5,6 +5,7 @@ using SDA.MANAGER.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using LinqKit;
 
 namespace SDA.MANAGER.Core.SdaConfigApp.Get
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SDA.MANAGER.Core.SdaCustomizeUi.Get.ListEv
 {
-    class SdaCustomizeUiGetListEvBehaviorByFilterQuery : BeanObjectBase, ISdaCustomizeUiGetListEv
+    partial class SdaCustomizeUiGetListEvBehaviorByFilterQuery : BeanObjectBase, ISdaCustomizeUiGetListEv
     {
         internal SdaCustomizeUiGetListEvBehaviorByFilterQuery(CommonParam param, SdaCustomizeUiFilterQuery filter)
             : base(param)

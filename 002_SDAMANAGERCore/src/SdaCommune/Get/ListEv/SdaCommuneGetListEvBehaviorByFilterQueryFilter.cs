@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaCommune.Get.ListEv
+{
+    internal partial class SdaCommuneGetListEvBehaviorByFilterQuery
+    {
+        SdaCommuneFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaConfig.Get.ListEv
+{
+    internal partial class SdaConfigGetListEvBehaviorByFilterQuery
+    {
+        SdaConfigFilterQuery filterQuery;
+    }
+}

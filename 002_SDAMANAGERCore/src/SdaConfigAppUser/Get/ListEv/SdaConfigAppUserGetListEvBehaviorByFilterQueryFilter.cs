@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaConfigAppUser.Get.ListEv
+{
+    partial class SdaConfigAppUserGetListEvBehaviorByFilterQuery
+    {
+        SdaConfigAppUserFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaConfigAppUser.Get.ListV
+{
+    partial class SdaConfigAppUserGetListVBehaviorByViewFilterQuery
+    {
+        SdaConfigAppUserViewFilterQuery filterQuery;
+    }
+}

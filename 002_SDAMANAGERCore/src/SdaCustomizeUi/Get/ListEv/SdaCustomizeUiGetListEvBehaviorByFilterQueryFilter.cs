@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaCustomizeUi.Get.ListEv
+{
+    partial class SdaCustomizeUiGetListEvBehaviorByFilterQuery
+    {
+        SdaCustomizeUiFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaDeleteData.Get.ListEv
+{
+    internal partial class SdaDeleteDataGetListEvBehaviorByFilterQuery
+    {
+        SdaDeleteDataFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaDistrictMap.Get.ListEv
+{
+    internal partial class SdaDistrictMapGetListEvBehaviorByFilterQuery
+    {
+        SdaDistrictMapFilterQuery filterQuery;
+    }
+}

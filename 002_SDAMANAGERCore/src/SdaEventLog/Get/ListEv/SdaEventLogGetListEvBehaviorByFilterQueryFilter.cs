@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaEventLog.Get.ListEv
+{
+    internal partial class SdaEventLogGetListEvBehaviorByFilterQuery
+    {
+        SdaEventLogFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,35 @@
+using Inventec.Core;
+using SDA.EFMODEL.DataModels;
+using System;
+using System.Collections.Generic;
+using SDA.MANAGER.Base;
+
+namespace SDA.MANAGER.Core.SdaGroup.Get.ListEv
+{
+    internal partial class SdaGroupGetListEvBehaviorByFilterQuery : BeanObjectBase, ISdaGroupGetListEv
+    {
+        internal SdaGroupGetListEvBehaviorByFilterQuery(CommonParam param, SdaGroupFilterQuery filter)
+            : base(param)
+        {
+            this.filterQuery = filter;
+        }
+
+        List<SDA_GROUP> ISdaGroupGetListEv.Run()
+        {
+            try
+            {
+                return SDA.MANAGER.Base.DAOWorker.SdaGroupDAO.Get(this.filterQuery.Query(), this.param);
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                // Flagging the shared CommonParam lets the caller see the failure after the
+                // exception is swallowed here.
+                this.param.HasException = true;
+                // Callers get null rather than an empty list on failure; check HasException on the
+                // shared param to tell a failed query from a legitimate result.
+                return null;
+            }
+        }
+    }
+}

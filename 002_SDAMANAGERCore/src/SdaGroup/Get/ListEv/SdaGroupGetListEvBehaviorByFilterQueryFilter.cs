@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaGroup.Get.ListEv
+{
+    internal partial class SdaGroupGetListEvBehaviorByFilterQuery
+    {
+        SdaGroupFilterQuery filterQuery;
+    }
+}

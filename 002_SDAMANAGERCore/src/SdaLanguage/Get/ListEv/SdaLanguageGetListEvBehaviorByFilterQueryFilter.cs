@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaLanguage.Get.ListEv
+{
+    partial class SdaLanguageGetListEvBehaviorByFilterQuery
+    {
+        SdaLanguageFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaMetadata.Get.ListEv
+{
+    internal partial class SdaMetadataGetListEvBehaviorByFilterQuery
+    {
+        SdaMetadataFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,35 @@
+using Inventec.Core;
+using SDA.EFMODEL.DataModels;
+using System;
+using System.Collections.Generic;
+using SDA.MANAGER.Base;
+
+namespace SDA.MANAGER.Core.SdaNotify.Get.ListEv
+{
+    internal partial class SdaNotifyGetListEvBehaviorByFilterQuery : BeanObjectBase, ISdaNotifyGetListEv
+    {
+        internal SdaNotifyGetListEvBehaviorByFilterQuery(CommonParam param, SdaNotifyFilterQuery filter)
+            : base(param)
+        {
+            this.filterQuery = filter;
+        }
+
+        List<SDA_NOTIFY> ISdaNotifyGetListEv.Run()
+        {
+            try
+            {
+                return SDA.MANAGER.Base.DAOWorker.SdaNotifyDAO.Get(this.filterQuery.Query(), this.param);
+            }
+            catch (Exception ex)
+            {
+                Inventec.Common.Logging.LogSystem.Error(ex);
+                // Flagging the shared CommonParam lets the caller see the failure after the
+                // exception is swallowed here.
+                this.param.HasException = true;
+                // Callers get null rather than an empty list on failure; check HasException on the
+                // shared param to tell a failed query from a legitimate result.
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaProvinceMap.Get.ListEv
+{
+    internal partial class SdaProvinceMapGetListEvBehaviorByFilterQuery
+    {
+        SdaProvinceMapFilterQuery filterQuery;
+    }
+}

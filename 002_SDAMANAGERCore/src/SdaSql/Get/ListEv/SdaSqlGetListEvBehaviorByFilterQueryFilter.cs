@@ -1,0 +1,7 @@
+namespace SDA.MANAGER.Core.SdaSql.Get.ListEv
+{
+    internal partial class SdaSqlGetListEvBehaviorByFilterQuery
+    {
+        SdaSqlFilterQuery filterQuery;
+    }
+}
