@@ -13,5 +13,6 @@ namespace SDA.EFMODEL.DataModels
         public string GROUP_CODE { get; set; }
         public string DISTRICT_NAME { get; set; }
         public long? PROVINCE_ID { get; set; }
+        public string INITIAL_NAME { get; set; }
     }
 }
