@@ -1,11 +1,9 @@
-using Inventec.Common.Logging;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaDistrict.Create;
 using SDA.MANAGER.Core.SdaDistrict.Delete;
 using SDA.MANAGER.Core.SdaDistrict.Get;
 using SDA.MANAGER.Core.SdaDistrict.Lock;
 using SDA.MANAGER.Core.SdaDistrict.Update;
-using System;
 using System.Collections.Generic;
 
 namespace SDA.MANAGER.Core.SdaDistrict
@@ -13,23 +11,11 @@ namespace SDA.MANAGER.Core.SdaDistrict
     /// <summary>
     /// Hands each call to the delegacy class of its operation; failures come back through param.
     /// </summary>
-    internal partial class SdaDistrictBO : BusinessObjectBase
+    internal class SdaDistrictBO : BusinessObjectBase
     {
         internal T Get<T>(object data)
         {
-            T result = default(T);
-            try
-            {
-                IDelegacyT delegacy = new SdaDistrictGet(param, data);
-                result = delegacy.Execute<T>();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = default(T);
-            }
-            return result;
+            return Execute<T>(new SdaDistrictGet(param, data));
         }
 
         internal List<object> GetDynamic(object data)
@@ -55,22 +41,6 @@ namespace SDA.MANAGER.Core.SdaDistrict
         internal bool Delete(object data)
         {
             return Execute(new SdaDistrictDelete(param, data));
-        }
-
-        private bool Execute(IDelegacy delegacy)
-        {
-            bool result = false;
-            try
-            {
-                result = delegacy.Execute();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = false;
-            }
-            return result;
         }
     }
 }

@@ -1,35 +1,16 @@
-using Inventec.Common.Logging;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaDistrictMap.Get;
-using System;
 
 namespace SDA.MANAGER.Core.SdaDistrictMap
 {
     /// <summary>
     /// The reads that the checks make; failures come back through param.
     /// </summary>
-    internal partial class SdaDistrictMapBO : BusinessObjectBase
+    internal class SdaDistrictMapBO : BusinessObjectBase
     {
         internal T Get<T>(object data)
         {
-            T result = default(T);
-            try
-            {
-                IDelegacyT delegacy = new SdaDistrictMapGet(param, data);
-                result = delegacy.Execute<T>();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = default(T);
-            }
-            return result;
+            return Execute<T>(new SdaDistrictMapGet(param, data));
         }
-
-
-
-
-
     }
 }

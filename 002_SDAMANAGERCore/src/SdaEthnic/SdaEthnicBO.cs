@@ -1,11 +1,9 @@
-using Inventec.Common.Logging;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaEthnic.Create;
 using SDA.MANAGER.Core.SdaEthnic.Delete;
 using SDA.MANAGER.Core.SdaEthnic.Get;
 using SDA.MANAGER.Core.SdaEthnic.Lock;
 using SDA.MANAGER.Core.SdaEthnic.Update;
-using System;
 using System.Collections.Generic;
 
 namespace SDA.MANAGER.Core.SdaEthnic
@@ -13,23 +11,11 @@ namespace SDA.MANAGER.Core.SdaEthnic
     /// <summary>
     /// Hands each call to the delegacy class of its operation; failures come back through param.
     /// </summary>
-    internal partial class SdaEthnicBO : BusinessObjectBase
+    internal class SdaEthnicBO : BusinessObjectBase
     {
         internal T Get<T>(object data)
         {
-            T result = default(T);
-            try
-            {
-                IDelegacyT delegacy = new SdaEthnicGet(param, data);
-                result = delegacy.Execute<T>();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = default(T);
-            }
-            return result;
+            return Execute<T>(new SdaEthnicGet(param, data));
         }
 
         internal List<object> GetDynamic(object data)
@@ -55,22 +41,6 @@ namespace SDA.MANAGER.Core.SdaEthnic
         internal bool Delete(object data)
         {
             return Execute(new SdaEthnicDelete(param, data));
-        }
-
-        private bool Execute(IDelegacy delegacy)
-        {
-            bool result = false;
-            try
-            {
-                result = delegacy.Execute();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = false;
-            }
-            return result;
         }
     }
 }

@@ -1,34 +1,20 @@
-using Inventec.Common.Logging;
 using SDA.MANAGER.Base;
 using SDA.MANAGER.Core.SdaReligion.Create;
 using SDA.MANAGER.Core.SdaReligion.Delete;
 using SDA.MANAGER.Core.SdaReligion.Get;
 using SDA.MANAGER.Core.SdaReligion.Lock;
 using SDA.MANAGER.Core.SdaReligion.Update;
-using System;
 
 namespace SDA.MANAGER.Core.SdaReligion
 {
     /// <summary>
     /// Hands each call to the delegacy class of its operation; failures come back through param.
     /// </summary>
-    internal partial class SdaReligionBO : BusinessObjectBase
+    internal class SdaReligionBO : BusinessObjectBase
     {
         internal T Get<T>(object data)
         {
-            T result = default(T);
-            try
-            {
-                IDelegacyT delegacy = new SdaReligionGet(param, data);
-                result = delegacy.Execute<T>();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = default(T);
-            }
-            return result;
+            return Execute<T>(new SdaReligionGet(param, data));
         }
 
         internal bool Create(object data)
@@ -49,22 +35,6 @@ namespace SDA.MANAGER.Core.SdaReligion
         internal bool Delete(object data)
         {
             return Execute(new SdaReligionDelete(param, data));
-        }
-
-        private bool Execute(IDelegacy delegacy)
-        {
-            bool result = false;
-            try
-            {
-                result = delegacy.Execute();
-            }
-            catch (Exception ex)
-            {
-                LogSystem.Error(ex);
-                param.HasException = true;
-                result = false;
-            }
-            return result;
         }
     }
 }
