@@ -11,8 +11,8 @@ namespace SDA.EFMODEL.DataModels
         public string CREATOR { get; set; }
         public string MODIFIER { get; set; }
         public string GROUP_CODE { get; set; }
-        public string COMMUNE_NAME { get; set; }
         public long? DISTRICT_ID { get; set; }
+        public string COMMUNE_NAME { get; set; }
         public string INITIAL_NAME { get; set; }
         public string SEARCH_CODE { get; set; }
         public string ID_PATH { get; set; }

@@ -5,6 +5,8 @@ namespace SDA.EFMODEL.DataModels
         public long ID { get; set; }
         public short? IS_ACTIVE { get; set; }
         public short? IS_DELETE { get; set; }
+        public long? PROVINCE_ID { get; set; }
+        public string INITIAL_NAME { get; set; }
         public string DISTRICT_CODE { get; set; }
         public long? CREATE_TIME { get; set; }
         public long? MODIFY_TIME { get; set; }
@@ -12,7 +14,5 @@ namespace SDA.EFMODEL.DataModels
         public string MODIFIER { get; set; }
         public string GROUP_CODE { get; set; }
         public string DISTRICT_NAME { get; set; }
-        public long? PROVINCE_ID { get; set; }
-        public string INITIAL_NAME { get; set; }
     }
 }

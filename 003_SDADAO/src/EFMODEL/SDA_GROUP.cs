@@ -9,10 +9,5 @@ namespace SDA.EFMODEL.DataModels
         public long? PARENT_ID { get; set; }
         public string ID_PATH { get; set; }
         public string CODE_PATH { get; set; }
-        public long? CREATE_TIME { get; set; }
-        public long? MODIFY_TIME { get; set; }
-        public string CREATOR { get; set; }
-        public string MODIFIER { get; set; }
-        public string GROUP_NAME { get; set; }
     }
 }

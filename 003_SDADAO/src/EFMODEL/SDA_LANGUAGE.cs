@@ -6,11 +6,5 @@ namespace SDA.EFMODEL.DataModels
         public short? IS_ACTIVE { get; set; }
         public short? IS_DELETE { get; set; }
         public string LANGUAGE_CODE { get; set; }
-        public long? CREATE_TIME { get; set; }
-        public long? MODIFY_TIME { get; set; }
-        public string CREATOR { get; set; }
-        public string MODIFIER { get; set; }
-        public string GROUP_CODE { get; set; }
-        public string LANGUAGE_NAME { get; set; }
     }
 }

@@ -5,10 +5,5 @@ namespace SDA.EFMODEL.DataModels
         public long ID { get; set; }
         public short? IS_ACTIVE { get; set; }
         public short? IS_DELETE { get; set; }
-        public long? CREATE_TIME { get; set; }
-        public long? MODIFY_TIME { get; set; }
-        public string CREATOR { get; set; }
-        public string MODIFIER { get; set; }
-        public string GROUP_CODE { get; set; }
     }
 }
