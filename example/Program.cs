@@ -34,15 +34,12 @@ List<SDA_RELIGION> list = manager.Get<List<SDA_RELIGION>>(new SdaReligionFilterQ
 Show("list", string.Join(", ", list.ConvertAll(o => o.ID + " " + o.RELIGION_CODE + " " + o.RELIGION_NAME)));
 buddhism.RELIGION_NAME = "Dao Phat";
 Show("update PG", manager.Update(buddhism) != null);
-Show("read back", manager.Get<SDA_RELIGION>(buddhism.ID).RELIGION_NAME);
 catholic.RELIGION_CODE = "PG";
 Show("update TCG to code PG", manager.Update(catholic) != null);
 catholic.RELIGION_CODE = "TCG";
 Show("lock TCG", manager.ChangeLock(catholic) != null ? "IS_ACTIVE " + catholic.IS_ACTIVE : null);
-Show("delete locked TCG", manager.Delete(catholic));
 Show("unlock TCG", manager.ChangeLock(catholic) != null ? "IS_ACTIVE " + catholic.IS_ACTIVE : null);
 Show("delete TCG", manager.Delete(catholic));
-Show("left", manager.Get<List<SDA_RELIGION>>(new SdaReligionFilterQuery()).Count);
 
 TokenManager token = new TokenManager();
 Show("set language", token.UpdateLanguage("vi").Data);
