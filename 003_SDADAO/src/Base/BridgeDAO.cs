@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 
 namespace SDA.DAO.Base
@@ -37,7 +38,10 @@ namespace SDA.DAO.Base
         {
             using (AppContext context = new AppContext())
             {
-                context.Set<T>().UpdateRange(listData);
+                foreach (T data in listData)
+                {
+                    context.Entry(data).State = EntityState.Modified;
+                }
                 context.SaveChanges();
                 return true;
             }
