@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaConfig
             return result;
         }
 
-
         public SDA_CONFIG GetById(long id, SdaConfigSO search)
         {
             SDA_CONFIG result = null;

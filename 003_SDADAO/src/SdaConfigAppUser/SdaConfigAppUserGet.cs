@@ -148,9 +148,5 @@ namespace SDA.DAO.SdaConfigAppUser
             }
             return result;
         }
-
-
-
-
     }
 }

@@ -81,9 +81,5 @@ namespace SDA.DAO.SdaCustomizeUi
             }
             return result;
         }
-
-
-
-
     }
 }

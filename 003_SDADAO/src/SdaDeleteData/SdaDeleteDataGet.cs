@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaDeleteData
             return result;
         }
 
-
         public SDA_DELETE_DATA GetById(long id, SdaDeleteDataSO search)
         {
             SDA_DELETE_DATA result = null;
@@ -118,7 +117,5 @@ namespace SDA.DAO.SdaDeleteData
             }
             return result;
         }
-
-
     }
 }

@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaEventLog
             return result;
         }
 
-
         public SDA_EVENT_LOG GetById(long id, SdaEventLogSO search)
         {
             SDA_EVENT_LOG result = null;

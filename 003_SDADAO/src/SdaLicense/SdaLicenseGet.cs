@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaLicense
             return result;
         }
 
-
         public SDA_LICENSE GetById(long id, SdaLicenseSO search)
         {
             SDA_LICENSE result = null;

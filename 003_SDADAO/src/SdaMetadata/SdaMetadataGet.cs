@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaMetadata
             return result;
         }
 
-
         public SDA_METADATA GetById(long id, SdaMetadataSO search)
         {
             SDA_METADATA result = null;
@@ -118,7 +117,5 @@ namespace SDA.DAO.SdaMetadata
             }
             return result;
         }
-
-
     }
 }

@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaModuleField
             return result;
         }
 
-
         public SDA_MODULE_FIELD GetById(long id, SdaModuleFieldSO search)
         {
             SDA_MODULE_FIELD result = null;
@@ -118,7 +117,5 @@ namespace SDA.DAO.SdaModuleField
             }
             return result;
         }
-
-
     }
 }

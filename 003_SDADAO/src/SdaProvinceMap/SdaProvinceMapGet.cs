@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaProvinceMap
             return result;
         }
 
-
         public SDA_PROVINCE_MAP GetById(long id, SdaProvinceMapSO search)
         {
             SDA_PROVINCE_MAP result = null;
@@ -118,7 +117,5 @@ namespace SDA.DAO.SdaProvinceMap
             }
             return result;
         }
-
-
     }
 }

@@ -82,7 +82,6 @@ namespace SDA.DAO.SdaSql
             return result;
         }
 
-
         public SDA_SQL GetById(long id, SdaSqlSO search)
         {
             SDA_SQL result = null;
@@ -118,7 +117,5 @@ namespace SDA.DAO.SdaSql
             }
             return result;
         }
-
-
     }
 }

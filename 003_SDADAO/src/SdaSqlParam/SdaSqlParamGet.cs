@@ -15,8 +15,6 @@ namespace SDA.DAO.SdaSqlParam
     /// </summary>
     class SdaSqlParamGet : EntityBase
     {
-
-
         public SDA_SQL_PARAM GetById(long id, SdaSqlParamSO search)
         {
             SDA_SQL_PARAM result = null;
@@ -52,7 +50,5 @@ namespace SDA.DAO.SdaSqlParam
             }
             return result;
         }
-
-
     }
 }
