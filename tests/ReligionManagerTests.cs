@@ -78,7 +78,7 @@ namespace SDA.Tests
             a.RELIGION_NAME = "Changed";
             Assert.Null(manager.Update(a));
             Assert.False(manager.Delete(a));
-            Assert.Equal(2, param.Messages.FindAll(m => m == Message.Enum.CacBanGhiDangDuocSuDungBoiChucNangKhac.ToString()).Count);
+            Assert.Equal(2, param.Messages.FindAll(m => m == Message.Enum.DuLieuDangBiKhoa.ToString()).Count);
             Assert.Equal("Alpha", manager.Get<SDA_RELIGION>(a.ID).RELIGION_NAME);
         }
 

@@ -119,8 +119,12 @@ namespace SDA.MANAGER.Core.Check
                     SdaDistrictMapFilterQuery sdaDistrictMapFilter = new SdaDistrictMapFilterQuery();
                     sdaDistrictMapFilter.IDs = ids;
                     List<SDA_DISTRICT_MAP> raws = new SdaDistrictMapBO().Get<List<SDA_DISTRICT_MAP>>(sdaDistrictMapFilter);
-                    // Only records the query returns are checked, so an empty result leaves valid
-                    // true.
+                    // An id with no record fails as DATA_NOT_EXISTS, as in the single-id check.
+                    if (raws == null || raws.Count < new HashSet<long>(ids).Count)
+                    {
+                        valid = false;
+                        BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.DATA_NOT_EXISTS);
+                    }
                     if (raws != null && raws.Count > 0)
                     {
                         foreach (SDA_DISTRICT_MAP raw in raws)

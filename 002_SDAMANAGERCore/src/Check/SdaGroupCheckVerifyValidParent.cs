@@ -21,7 +21,8 @@ namespace SDA.MANAGER.Core.Check
         internal static bool Verify(CommonParam param, SDA_GROUP data)
         {
             // A group without PARENT_ID passes. With a parent, the parent must exist, must carry
-            // both paths, and must not already lie under this group.
+            // both paths, and must not already lie under this group (a group with no ID_PATH yet
+            // has nothing under it).
             bool valid = true;
             try
             {
@@ -44,7 +45,7 @@ namespace SDA.MANAGER.Core.Check
                         BugUtil.SetBugCode(param, SDA.LibraryBug.Bug.Enum.PARENT_DATA_ERROR);
                         Inventec.Common.Logging.LogSystem.Error("Du lieu don vi cha khong co path." + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => parent), parent));
                     }
-                    else if (parent.ID_PATH.Contains(data.ID_PATH))//chong vong lap
+                    else if (!String.IsNullOrEmpty(data.ID_PATH) && parent.ID_PATH.Contains(data.ID_PATH))//chong vong lap
                     {
                         valid = false;
                         MessageUtil.SetMessage(param, SDA.LibraryMessage.Message.Enum.CHILD_LOOP_WITH_CHARACTER);

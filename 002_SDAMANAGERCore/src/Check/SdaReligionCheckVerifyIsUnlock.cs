@@ -141,7 +141,7 @@ namespace SDA.MANAGER.Core.Check
                 if (raw.IS_ACTIVE != 1)
                 {
                     valid = false;
-                    Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.CacBanGhiDangDuocSuDungBoiChucNangKhac);
+                    Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.DuLieuDangBiKhoa);
                 }
             }
             return valid;

@@ -8,7 +8,6 @@ namespace SDA.LibraryMessage
         public enum Enum
         {
             CHILD_LOOP_WITH_CHARACTER,
-            CacBanGhiDangDuocSuDungBoiChucNangKhac,
             DuLieuDangBiKhoa,
             KHONG_DUOC_PHEP_THAO_TAC_TREN_DU_LIEU,
             MaCodeBiTrung,
