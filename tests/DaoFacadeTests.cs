@@ -5,6 +5,7 @@ using SDA.DAO.SdaDistrict;
 using SDA.DAO.SdaEventLog;
 using SDA.DAO.SdaGroup;
 using SDA.DAO.SdaGroupType;
+using SDA.DAO.SdaLanguage;
 using SDA.DAO.SdaLicense;
 using SDA.DAO.SdaNotify;
 using SDA.DAO.SdaProvince;
@@ -13,7 +14,9 @@ using SDA.DAO.SdaTrouble;
 using SDA.DAO.StagingObject;
 using SDA.EFMODEL.DataModels;
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -317,6 +320,34 @@ namespace SDA.Tests
 
             UpdateDeleteTruncate(a, b, c, dao.Update, dao.UpdateList, dao.IsUnLock, id => dao.GetById(id, so),
                 dao.Delete, dao.DeleteList, dao.Truncate, dao.TruncateList);
+        }
+
+        /// <summary>
+        /// With the database out of reach, each list read comes back empty with param.HasException
+        /// set, so the failure is not read as no matching rows.
+        /// </summary>
+        [Fact]
+        public void ListReadsFlagAnUnreachableDatabase()
+        {
+            Environment.SetEnvironmentVariable("SDA_DB", "Data Source=" + Path.Combine(Path.GetTempPath(), "sda-missing-" + Guid.NewGuid().ToString("N"), "sda.db"));
+            var reads = new List<Func<CommonParam, IEnumerable>>
+            {
+                p => new SdaGroupDAO().Get(new SdaGroupSO(), p),
+                p => new SdaGroupDAO().GetView(new SdaGroupSO(), p),
+                p => new SdaGroupDAO().GetDicByCode(new SdaGroupSO(), p),
+                p => new SdaLanguageDAO().Get(new SdaLanguageSO(), p),
+                p => new SdaConfigDAO().GetDicByCode(new SdaConfigSO(), p),
+                p => new SdaDistrictDAO().GetDicByCode(new SdaDistrictSO(), p),
+                p => new SdaProvinceDAO().GetDicByCode(new SdaProvinceSO(), p),
+                p => new SdaReligionDAO().GetDicByCode(new SdaReligionSO(), p),
+                p => new SdaTroubleDAO().GetDicByCode(new SdaTroubleSO(), p),
+            };
+            foreach (var read in reads)
+            {
+                CommonParam param = new CommonParam();
+                Assert.Empty(read(param));
+                Assert.True(param.HasException);
+            }
         }
     }
 }

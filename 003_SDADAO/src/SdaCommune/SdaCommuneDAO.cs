@@ -513,9 +513,8 @@ namespace SDA.DAO.SdaCommune
         }
 
         /// <summary>
-        /// On failure this returns an empty dictionary. Unlike Get and GetView, it does not set
-        /// param.HasException, so an empty result cannot be told apart from "no rows" through
-        /// param.
+        /// On failure this returns an empty dictionary and, like Get and GetView, sets
+        /// param.HasException.
         /// </summary>
         public Dictionary<string,SDA_COMMUNE> GetDicByCode(SdaCommuneSO search, CommonParam param)
         {
@@ -535,6 +534,7 @@ namespace SDA.DAO.SdaCommune
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Error(ex);
 				result.Clear();
 				LogInOut();

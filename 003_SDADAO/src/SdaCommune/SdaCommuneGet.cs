@@ -81,6 +81,7 @@ namespace SDA.DAO.SdaCommune
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 // On any failure the partly built result is discarded, so callers always get an
@@ -193,6 +194,7 @@ namespace SDA.DAO.SdaCommune
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 dicResult.Clear();
@@ -256,6 +258,7 @@ namespace SDA.DAO.SdaCommune
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();

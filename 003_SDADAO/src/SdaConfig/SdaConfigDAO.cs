@@ -436,10 +436,9 @@ namespace SDA.DAO.SdaConfig
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 // A failed lookup returns an empty dictionary, never null, and no partial result.
-                // Unlike Get, this method does not set param.HasException, so param alone cannot
-                // tell a caller it failed.
                 result.Clear();
                 this.LogInOut();
 

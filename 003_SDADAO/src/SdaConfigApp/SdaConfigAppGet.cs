@@ -83,6 +83,7 @@ namespace SDA.DAO.SdaConfigApp
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();
@@ -191,6 +192,7 @@ namespace SDA.DAO.SdaConfigApp
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();

@@ -535,8 +535,7 @@ namespace SDA.DAO.SdaDistrict
             }
             catch (Exception ex)
             {
-                 // Unlike Get and GetView, this catch does not set param.HasException. A failure
-                 // looks to the caller like an empty dictionary with no error flag.
+                param.HasException = true;
                  LogSystem.Error(ex);
                 result.Clear();
                 this.LogInOut();

@@ -79,6 +79,7 @@ namespace SDA.DAO.SdaDistrict
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 // The list may already be partly filled when the failure happens. Clearing it
@@ -177,8 +178,8 @@ namespace SDA.DAO.SdaDistrict
             Dictionary<string, SDA_DISTRICT> dicResult = new Dictionary<string, SDA_DISTRICT>();
             try
             {
-                // Get logs and swallows its own failures, so a failed load reaches this method as
-                // an empty list and yields an empty dictionary.
+                // Get logs its own failures and sets param.HasException, so a failed load reaches
+                // this method as an empty list and yields an empty dictionary.
                 List<SDA_DISTRICT> listData = this.Get(search, param);
                 if (listData != null && listData.Count > 0)
                 {
@@ -197,6 +198,7 @@ namespace SDA.DAO.SdaDistrict
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 dicResult.Clear();
@@ -256,6 +258,7 @@ namespace SDA.DAO.SdaDistrict
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => search), search) + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();

@@ -47,6 +47,7 @@ namespace SDA.DAO.SdaDistrictMap
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging("Data input: " + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 // On any failure the caller gets an empty list, not a partial page.

@@ -11,8 +11,8 @@ using System.Linq.Expressions;
 namespace SDA.DAO.SdaEthnic
 {
     /// <summary>
-    /// Read queries for ethnic records. Any failure is logged and returns an empty list or null, so
-    /// callers cannot tell an error from no match.
+    /// Read queries for ethnic records. Any failure is logged and returns an empty list or null;
+    /// the list reads also set param.HasException, so callers can tell an error from no match.
     /// </summary>
     class SdaEthnicGet : EntityBase
     {
@@ -77,6 +77,7 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();
@@ -177,6 +178,7 @@ namespace SDA.DAO.SdaEthnic
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();

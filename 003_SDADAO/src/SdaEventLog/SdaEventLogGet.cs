@@ -74,6 +74,7 @@ namespace SDA.DAO.SdaEventLog
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.E);
                 LogSystem.Error(ex);
                 // Partial results are discarded so a failed query never looks like a short page.

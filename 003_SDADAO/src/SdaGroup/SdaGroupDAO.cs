@@ -446,8 +446,8 @@ namespace SDA.DAO.SdaGroup
         }
 
         /// <summary>
-        /// Unlike Get and GetView, this method does not set param.HasException when the worker
-        /// throws, so an empty dictionary here can hide a failure from the caller.
+        /// Like Get and GetView, this method sets param.HasException when the worker throws, so
+        /// an empty dictionary here does not hide a failure from the caller.
         /// </summary>
         public Dictionary<string, SDA_GROUP> GetDicByCode(SdaGroupSO search, CommonParam param)
         {
@@ -466,6 +466,7 @@ namespace SDA.DAO.SdaGroup
             }
             catch (System.Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Error(ex);
                 // Clear leaves the caller an empty dictionary rather than null after a failure.
                 result.Clear();

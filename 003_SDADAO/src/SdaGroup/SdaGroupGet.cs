@@ -78,8 +78,9 @@ namespace SDA.DAO.SdaGroup
             }
             catch (Exception ex)
             {
-                // Errors are logged with the inputs and never passed on to the caller. An empty
-                // list therefore means either no match or a failure.
+                param.HasException = true;
+                // Errors are logged with the inputs and flagged in param.HasException, so an empty
+                // list with the flag unset means no match.
                 LogSystem.Warn(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search)
                         + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), ex);
                 // Clearing keeps any rows read before the failure from reaching the caller.
@@ -190,6 +191,7 @@ namespace SDA.DAO.SdaGroup
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Warn(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search)
                         + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), ex);
                 // A failure partway through gives an empty dictionary, not one holding only the
@@ -249,6 +251,7 @@ namespace SDA.DAO.SdaGroup
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Warn(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search)
                         + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), ex);
                 result.Clear();

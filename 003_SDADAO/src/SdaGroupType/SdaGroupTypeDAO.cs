@@ -331,8 +331,7 @@ namespace SDA.DAO.SdaGroupType
         }
 
         /// <summary>
-        /// On failure this returns an empty dictionary. Unlike Get, it does not set
-        /// param.HasException, so callers cannot spot the failure through param.
+        /// On failure this returns an empty dictionary and, like Get, sets param.HasException.
         /// </summary>
         public Dictionary<string, SDA_GROUP_TYPE> GetDicByCode(SdaGroupTypeSO search, CommonParam param)
         {
@@ -344,6 +343,7 @@ namespace SDA.DAO.SdaGroupType
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Error(ex);
                 // Clears the dictionary created above so a failed call always yields an empty
                 // dictionary.

@@ -74,6 +74,7 @@ namespace SDA.DAO.SdaGroupType
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();
@@ -174,6 +175,7 @@ namespace SDA.DAO.SdaGroupType
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();

@@ -73,6 +73,7 @@ namespace SDA.DAO.SdaLanguage
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 // A partial result is never returned after an error.
@@ -186,6 +187,7 @@ namespace SDA.DAO.SdaLanguage
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();

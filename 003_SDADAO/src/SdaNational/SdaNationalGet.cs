@@ -84,6 +84,7 @@ namespace SDA.DAO.SdaNational
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 base.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.Error);
                 LogSystem.Error(ex);
                 // Clearing ensures a failed query returns an empty list rather than a partially
@@ -199,6 +200,7 @@ namespace SDA.DAO.SdaNational
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 base.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.Error);
                 LogSystem.Error(ex);
                 // Any failure, including a null code, discards entries already added so the caller
@@ -269,6 +271,7 @@ namespace SDA.DAO.SdaNational
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 base.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), EntityBase.LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();

@@ -83,6 +83,7 @@ namespace SDA.DAO.SdaNotify
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 result.Clear();

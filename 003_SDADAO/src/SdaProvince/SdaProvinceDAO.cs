@@ -485,6 +485,7 @@ namespace SDA.DAO.SdaProvince
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Error(ex);
                 result.Clear();
                 this.LogInOut();

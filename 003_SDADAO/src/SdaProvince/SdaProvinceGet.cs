@@ -73,6 +73,7 @@ namespace SDA.DAO.SdaProvince
                 }
                 catch (Exception ex)
                 {
+                    param.HasException = true;
                     Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                     LogSystem.Error(ex);
                     // Any failure, including one after param.Count was set, leaves the caller with
@@ -188,6 +189,7 @@ namespace SDA.DAO.SdaProvince
                 }
                 catch (Exception ex)
                 {
+                    param.HasException = true;
                     Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                     LogSystem.Error(ex);
                     result.Clear();
@@ -261,8 +263,9 @@ namespace SDA.DAO.SdaProvince
             Dictionary<string, SDA_PROVINCE> result = new Dictionary<string, SDA_PROVINCE>();
             try
             {
-                // Get already swallows its own errors and returns an empty list, so a query
-                // failure yields an empty dictionary rather than reaching this catch.
+                // Get already catches its own errors, sets param.HasException and returns an empty
+                // list, so a query failure yields an empty dictionary rather than reaching this
+                // catch.
                 List<SDA_PROVINCE> lstObj = this.Get(search, param);
                 if (lstObj != null)
                 {
@@ -279,6 +282,7 @@ namespace SDA.DAO.SdaProvince
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 LogSystem.Error(ex);
                 // Clearing discards entries added before the failure, so the caller gets either

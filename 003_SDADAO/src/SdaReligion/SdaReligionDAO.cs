@@ -387,9 +387,8 @@ namespace SDA.DAO.SdaReligion
             }
             catch (Exception ex1)
             {
+                param.HasException = true;
                 LogSystem.Error(ex1);
-                // Unlike Get, param.HasException is not set here, so on failure the caller sees an
-                // empty dictionary that looks the same as a search with no matches.
                 result.Clear();
                 LogInOut();
             }

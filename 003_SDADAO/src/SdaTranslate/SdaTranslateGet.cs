@@ -73,6 +73,7 @@ namespace SDA.DAO.SdaTranslate
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), LogType.Error);
                 Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();

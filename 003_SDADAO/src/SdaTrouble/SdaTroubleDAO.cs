@@ -473,12 +473,11 @@ namespace SDA.DAO.SdaTrouble
             }
             try
             {
-                // Unlike Get, this sets no HasException on failure. An empty dictionary is the
-                // only sign of an error, and it looks the same as an empty search.
                 result = GetWorker.GetDicByCode(search, param);
             }
             catch (Exception ex)
             {
+                param.HasException = true;
                 LogSystem.Error(ex);
                 result.Clear();
                 LogInOut();
