@@ -71,7 +71,7 @@ namespace SDA.MANAGER.Core.SdaEventLog.Get
 
                 if (!String.IsNullOrEmpty(this.LOGIN_NAME))
                 {
-                    this.listExpression.Add(dataw => dataw.LOGIN_NAME == this.LOGIN_NAME);
+                    this.listExpression.Add(data => data.LOGIN_NAME == this.LOGIN_NAME);
                 }
 
                 if (!String.IsNullOrEmpty(this.KEY_WORD))
@@ -91,32 +91,32 @@ namespace SDA.MANAGER.Core.SdaEventLog.Get
                 // TO value matches exactly that value.
                 if (this.CREATE_DATE_FROM != null)
                 {
-                    this.listExpression.Add(dataw => dataw.CREATE_DATE >= this.CREATE_DATE_FROM);
+                    this.listExpression.Add(data => data.CREATE_DATE >= this.CREATE_DATE_FROM);
                 }
 
                 if (this.CREATE_DATE_TO != null)
                 {
-                    this.listExpression.Add(dataw => dataw.CREATE_DATE <= this.CREATE_DATE_TO);
+                    this.listExpression.Add(data => data.CREATE_DATE <= this.CREATE_DATE_TO);
                 }
 
                 if (this.EVENT_TIME_FROM != null)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_TIME >= this.EVENT_TIME_FROM);
+                    this.listExpression.Add(data => data.EVENT_TIME >= this.EVENT_TIME_FROM);
                 }
 
                 if (this.EVENT_TIME_TO != null)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_TIME <= this.EVENT_TIME_TO);
+                    this.listExpression.Add(data => data.EVENT_TIME <= this.EVENT_TIME_TO);
                 }
 
                 if (this.EVENT_DATE.HasValue)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_DATE == this.EVENT_DATE);
+                    this.listExpression.Add(data => data.EVENT_DATE == this.EVENT_DATE);
                 }
 
                 if (this.EVENT_MONTH.HasValue)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_MONTH == this.EVENT_MONTH);
+                    this.listExpression.Add(data => data.EVENT_MONTH == this.EVENT_MONTH);
                 }
 
                 if (!String.IsNullOrEmpty(this.DESCRIPTION))
@@ -127,12 +127,12 @@ namespace SDA.MANAGER.Core.SdaEventLog.Get
 
                 if (this.EVENT_DATE_FROM != null)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_DATE >= this.EVENT_DATE_FROM);
+                    this.listExpression.Add(data => data.EVENT_DATE >= this.EVENT_DATE_FROM);
                 }
 
                 if (this.EVENT_DATE_TO != null)
                 {
-                    this.listExpression.Add(dataw => dataw.EVENT_DATE <= this.EVENT_DATE_TO);
+                    this.listExpression.Add(data => data.EVENT_DATE <= this.EVENT_DATE_TO);
                 }
 
                 // listExpression is created once in the constructor and never cleared, so calling
