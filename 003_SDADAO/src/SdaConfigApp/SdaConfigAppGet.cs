@@ -32,7 +32,7 @@ namespace SDA.DAO.SdaConfigApp
                     using (AppContext tmpdb = new AppContext())
                     {
                         //Query tren class EF
-                        var listRaw = (IQueryable<SDA_CONFIG_APP>)tmpdb.SDA_CONFIG_APP.AsQueryable();
+                        var listRaw = tmpdb.SDA_CONFIG_APP.AsQueryable();
 
                         //Search db nếu có
                         if (search.listSdaConfigAppExpression != null && search.listSdaConfigAppExpression.Count > 0)
