@@ -31,7 +31,7 @@ namespace SDA.DAO.SdaConfigApp
             bool result = false;
             if (this.IsNotNull(data)
                 && this.IsGreaterThanZero(data.ID)
-                && bridgeDAO.Delete((long)data.ID))
+                && bridgeDAO.Delete(data.ID))
             {
                 result = true;
             }

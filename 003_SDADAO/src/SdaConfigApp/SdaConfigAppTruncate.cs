@@ -24,7 +24,7 @@ namespace SDA.DAO.SdaConfigApp
         {
             return this.IsNotNull(data)
                 && this.IsGreaterThanZero(data.ID)
-                && bridgeDAO.Truncate((long)data.ID);
+                && bridgeDAO.Truncate(data.ID);
         }
 
         public bool TruncateList(List<SDA_CONFIG_APP> listData)

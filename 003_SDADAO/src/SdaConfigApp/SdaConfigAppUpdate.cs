@@ -24,7 +24,7 @@ namespace SDA.DAO.SdaConfigApp
             bool result = false;
             if (this.IsNotNull(data)
                 && this.IsGreaterThanZero(data.ID)
-                && bridgeDAO.Update((SDA_CONFIG_APP)data))
+                && bridgeDAO.Update(data))
             {
                 result = true;
             }
@@ -34,7 +34,7 @@ namespace SDA.DAO.SdaConfigApp
         public bool UpdateList(List<SDA_CONFIG_APP> listData)
         {
             // Only a null list is rejected here; an empty list is still passed to the bridge.
-            return this.IsNotNull(listData) && bridgeDAO.UpdateList((List<SDA_CONFIG_APP>)listData);
+            return this.IsNotNull(listData) && bridgeDAO.UpdateList(listData);
         }
     }
 }
