@@ -377,8 +377,7 @@ namespace SDA.DAO.SdaConfig
             }
             try
             {
-                bool result = CheckWorker.IsUnLock(id);
-                return result;
+                return CheckWorker.IsUnLock(id);
             }
             catch (Exception ex)
             {
@@ -460,8 +459,7 @@ namespace SDA.DAO.SdaConfig
             {
                 // A null id checks the code against every record. A value lets the worker leave
                 // that record out, so an update can keep its own code.
-                bool result = CheckWorker.ExistsCode(code, id);
-                return result;
+                return CheckWorker.ExistsCode(code, id);
             }
             catch (Exception ex)
             {

@@ -375,7 +375,6 @@ namespace SDA.DAO.SdaDistrict
         /// </summary>
         public bool IsUnLock(long id)
         {
-            bool valid = false;
             try
             {
                 this.Input = LogUtil.TraceData(LogUtil.GetMemberName(() => id), id);
@@ -388,9 +387,7 @@ namespace SDA.DAO.SdaDistrict
             // call.
             try
             {
-                valid = CheckWorker.IsUnLock(id);
-                
-                return valid;
+                return CheckWorker.IsUnLock(id);
             }
             catch (Exception ex)
             {
@@ -550,7 +547,6 @@ namespace SDA.DAO.SdaDistrict
         /// </summary>
         public bool ExistsCode(string code, long? id)
         {
-            bool valid = false;
             try
             {
                 this.Input = LogUtil.TraceData(LogUtil.GetMemberName(() => code), code) + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id);
@@ -563,9 +559,7 @@ namespace SDA.DAO.SdaDistrict
             {
                 // The id is passed through with the code. A null id and a given id may give
                 // different answers for the same code, so keep both when calling.
-                valid = CheckWorker.ExistsCode(code, id);
-                
-                return valid;
+                return CheckWorker.ExistsCode(code, id);
             }
             catch (Exception ex)
             {
