@@ -22,7 +22,7 @@ namespace SDA.DAO.SdaDistrict
 
         public bool ExistsCode(string code, long? id)
         {
-            bool valid = false;
+            bool result = false;
             try
             {
                 // A null code is compared as an empty string, so the query never gets a null
@@ -39,7 +39,7 @@ namespace SDA.DAO.SdaDistrict
                     // can be used again.
                     count = context.SDA_DISTRICT.Where(p => p.DISTRICT_CODE.Equals(code) && p.ID != id && p.IS_DELETE != 1).Count();
                 }
-                valid = count > 0;
+                result = count > 0;
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace SDA.DAO.SdaDistrict
                 // false.
                 throw;
             }
-            return valid;
+            return result;
         }
 
     }
