@@ -53,7 +53,7 @@ namespace SDA.DAO.SdaNotify
                                 // The total is counted before Skip/Take so the caller gets the
                                 // full match count for its pager.
                                 param.Count = query.Select(r => r).Count();
-                                query = (IQueryable<SDA.EFMODEL.DataModels.SDA_NOTIFY>)query.OrderByProperty(search.OrderField, search.OrderDirection);
+                                query = query.OrderByProperty(search.OrderField, search.OrderDirection);
                                 //Nếu số lượng query ít hơn start thì lấy toàn bộ (fix bug trường hợp kéo tải file excel)
                                 
                                 if (param.Count <= param.Limit && param.Start.Value == 0)
@@ -71,7 +71,7 @@ namespace SDA.DAO.SdaNotify
                             {
                                 // With no usable Start/Limit, or a Limit of 0, all sorted rows are
                                 // returned and param.Count is not set.
-                                result = (List<SDA.EFMODEL.DataModels.SDA_NOTIFY>)query.OrderByProperty(search.OrderField, search.OrderDirection).ToList();
+                                result = query.OrderByProperty(search.OrderField, search.OrderDirection).ToList();
                             }
                         }
                         else
