@@ -161,9 +161,9 @@ namespace SDA.DAO.SdaGroupType
             Dictionary<string, SDA_GROUP_TYPE> result = new Dictionary<string, SDA_GROUP_TYPE>();
             try
             {
-                var dataSdos = Get(search, param);
-                if (dataSdos != null)
-                    foreach (var item in dataSdos)
+                var listData = Get(search, param);
+                if (listData != null)
+                    foreach (var item in listData)
                     {
                         // With duplicate codes the first row in query order wins and later ones
                         // are skipped; a null code would throw and clear the map.
