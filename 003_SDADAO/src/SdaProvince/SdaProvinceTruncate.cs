@@ -36,15 +36,15 @@ namespace SDA.DAO.SdaProvince
                 {
                     var listIdNotFound = new List<SDA_PROVINCE>();
                     var listId = new List<long>();
-                    foreach (var tru in listData)
+                    foreach (var item in listData)
                     {
-                        if (tru.ID > 0)
+                        if (item.ID > 0)
                         {
-                            listId.Add(tru.ID);
+                            listId.Add(item.ID);
                         }
                         else
                         {
-                            listIdNotFound.Add(tru);
+                            listIdNotFound.Add(item);
                         }
                     }
 
