@@ -23,9 +23,9 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
-                        var query = searchs.V_SDA_PROVINCE.AsQueryable();
+                        var query = context.V_SDA_PROVINCE.AsQueryable();
 
                         // Each caller expression is added as a separate Where, so all of them must
                         // hold for a row to be returned.
@@ -92,9 +92,9 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
-                        var query = searchs.V_SDA_PROVINCE.AsQueryable();
+                        var query = context.V_SDA_PROVINCE.AsQueryable();
                         query = query.Where(p => p.PROVINCE_CODE == code);
                         if (search.listVSdaProvinceExpression != null && search.listVSdaProvinceExpression.Count > 0)
                             foreach (var item in search.listVSdaProvinceExpression)
@@ -123,9 +123,9 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
-                        var query = searchs.V_SDA_PROVINCE.Where(p => p.ID == id);
+                        var query = context.V_SDA_PROVINCE.Where(p => p.ID == id);
                         if (search.listVSdaProvinceExpression != null && search.listVSdaProvinceExpression.Count > 0)
                             foreach (var item in search.listVSdaProvinceExpression)
                                 query = query.Where(item);
@@ -155,9 +155,9 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
-                        var query = searchs.SDA_PROVINCE.AsQueryable();
+                        var query = context.SDA_PROVINCE.AsQueryable();
 
                         if (search.listSdaProvinceExpression != null && search.listSdaProvinceExpression.Count > 0)
                             foreach (var item in search.listSdaProvinceExpression)
@@ -205,11 +205,11 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
                         // The code match is applied before the caller filters, so those filters
                         // can only narrow the single-code result.
-                        var query = searchs.SDA_PROVINCE.AsQueryable().Where(p => p.PROVINCE_CODE == code);
+                        var query = context.SDA_PROVINCE.AsQueryable().Where(p => p.PROVINCE_CODE == code);
                         if (search.listSdaProvinceExpression != null && search.listSdaProvinceExpression.Count > 0)
                             foreach (var item in search.listSdaProvinceExpression)
                                 query = query.Where(item);
@@ -234,9 +234,9 @@ namespace SDA.DAO.SdaProvince
             {
                 try
                 {
-                    using (var searchs = new AppContext())
+                    using (var context = new AppContext())
                     {
-                        var query = searchs.SDA_PROVINCE.AsQueryable().Where(p => p.ID == id);
+                        var query = context.SDA_PROVINCE.AsQueryable().Where(p => p.ID == id);
                         if (search.listSdaProvinceExpression != null && search.listSdaProvinceExpression.Count > 0)
                             foreach (var item in search.listSdaProvinceExpression)
                                 query = query.Where(item);
